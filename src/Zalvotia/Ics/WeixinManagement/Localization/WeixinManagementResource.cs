@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.WeixinManagement.Localization;
+
+public class WeixinManagementResource
+{
+}
